@@ -30,7 +30,7 @@ namespace galrorio
             String AppPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
             // Strips the file name from the assembly path to get the folder the program is running
             // from.
-            AppPath = AppPath.Substring(0, AppPath.LastIndexOf("\\"));
+            AppPath = Path.GetDirectoryName(AppPath);
 
             string[] filenames = { "" };
 
@@ -45,8 +45,7 @@ namespace galrorio
             List<int> numList = new List<int>();
             foreach (String fn in filenames)
             {
-                var num = fn.LastIndexOf("\\");
-                var fn2 = fn.Substring(num + 1).Replace(".dat", "");
+                var fn2 = Path.GetFileNameWithoutExtension(fn);
                 // Each file name without ".dat" must be an integer; any other file in the folder
                 // makes Int32.Parse throw.
                 numList.Add(Int32.Parse(fn2));
@@ -66,7 +65,7 @@ namespace galrorio
         private void StartBT_Click(object sender, EventArgs e)
         {
             String AppPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            AppPath = AppPath.Substring(0, AppPath.LastIndexOf("\\"));
+            AppPath = Path.GetDirectoryName(AppPath);
 
             string fileName = "";
             if (checkBox1.Checked)
@@ -123,7 +122,7 @@ namespace galrorio
         private void BSToExcel()
         {
             String AppPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            AppPath = AppPath.Substring(0, AppPath.LastIndexOf("\\"));
+            AppPath = Path.GetDirectoryName(AppPath);
 
             //创建一个excel
             HSSFWorkbook wk = null;
@@ -252,7 +251,7 @@ namespace galrorio
         private void BSToExcelBiSai()
         {
             String AppPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            AppPath = AppPath.Substring(0, AppPath.LastIndexOf("\\"));
+            AppPath = Path.GetDirectoryName(AppPath);
 
             //创建一个excel
             HSSFWorkbook wk = null;

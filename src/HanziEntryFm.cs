@@ -39,15 +39,13 @@ namespace galrorio
         {
             dictCB.Items.Clear();
             string appPath = Assembly.GetExecutingAssembly().Location;
-            appPath = appPath.Substring(0, appPath.LastIndexOf("\\"));
+            appPath = Path.GetDirectoryName(appPath);
             string[] fileNames = Directory.GetFiles(appPath + "\\HanziKu\\");
 
             foreach (string fileName in fileNames)
             {
-                int idx = fileName.LastIndexOf(".");
-                int start = fileName.LastIndexOf("\\");
                 // This strips the folder and the extension, so "…\HanziKu\abc.dat" lists as "abc".
-                dictCB.Items.Add(fileName.Substring(start + 1, idx - start - 1));
+                dictCB.Items.Add(Path.GetFileNameWithoutExtension(fileName));
             }
             // This assumes HanziKu holds at least one file. With an empty folder, Items[0] throws.
             dictCB.Text = dictCB.Items[0].ToString();
@@ -57,7 +55,7 @@ namespace galrorio
         private void startBT_Click(object sender, EventArgs e)
         {
             string appPath = Assembly.GetExecutingAssembly().Location;
-            appPath = appPath.Substring(0, appPath.LastIndexOf("\\"));
+            appPath = Path.GetDirectoryName(appPath);
             // The listed name has its extension stripped, so only a bank saved as .dat can be
             // opened by name here.
             string fileName = appPath + "\\HanziKu\\" + dictCB.Text + ".dat";
