@@ -56,7 +56,7 @@ namespace galrorio
         /// <summary>
         /// 字段 index 的原文；题库不足 420 个字段时其余为空
         /// </summary>
-        public string Field(int index)
+        private string Field(int index)
         {
             return index < fields.Length ? fields[index].Trim() : "";
         }
