@@ -105,12 +105,9 @@ namespace galrorio
             {
                 ConfirmFm cfm = new ConfirmFm();
                 cfm.ShowDialog();
+                // 未开始计时就退出时，GetHeadReport 按 0 秒计
                 if (cfm.DialogResult == DialogResult.OK)
-                {
-                    if (!isStarted)
-                        startTM = DateTime.Now;
                     this.Close();
-                }
                 return true;
             }
             if (keyData == Keys.Return)
