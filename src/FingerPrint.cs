@@ -59,12 +59,12 @@ namespace galrorio
 
              //=============================获取指纹特征====================================================
              ret = ImportDll.FPIFeature(iPort,szTZ,ref iDataLen);
-             // A failed capture still falls through to return true, so VerifyFinger then runs with
-             // whatever txTZ held before.
              if (ret < 0)
              {
                  sMsg = "\r\n采集指纹特征失败 = " + ret;
-                 txMsg = sMsg;
+                 txMsg += sMsg;
+                 MessageBox.Show(sMsg);
+                 return false;
              }
              else
              {
@@ -92,7 +92,7 @@ namespace galrorio
              int r1;
 
              //==========================================获取用户状态========================================
-             r1 = ImportDll.FPIGetStatus(System.Text.Encoding.Default.GetBytes(txSysCode), System.Text.Encoding.Default.GetBytes(txOrgCode), System.Text.Encoding.Default.GetBytes(txTlrCode), szErrMsg);
+             r1 = ImportDll.FPIGetStatus(System.Text.Encoding.Default.GetBytes(txSysCode + "\0"), System.Text.Encoding.Default.GetBytes(txOrgCode + "\0"), System.Text.Encoding.Default.GetBytes(txTlrCode + "\0"), szErrMsg);
              // Only a negative status stops the match; any zero or positive value is treated as a
              // usable user state.
              if (r1 < 0)
@@ -104,8 +104,9 @@ namespace galrorio
                  return false; ;
              }
              // Codes here are encoded as UTF-8, while the status call above uses the system
-             // default encoding; both must agree with what the native side expects.
-             r1 = ImportDll.FPIFingerMatch(System.Text.Encoding.UTF8.GetBytes(txSysCode), System.Text.Encoding.UTF8.GetBytes(txOrgCode), System.Text.Encoding.UTF8.GetBytes(txTlrCode), System.Text.Encoding.UTF8.GetBytes(txTZ), szErrMsg);
+             // default encoding; both must agree with what the native side expects. Each ends in
+             // a zero, as the native side reads C strings.
+             r1 = ImportDll.FPIFingerMatch(System.Text.Encoding.UTF8.GetBytes(txSysCode + "\0"), System.Text.Encoding.UTF8.GetBytes(txOrgCode + "\0"), System.Text.Encoding.UTF8.GetBytes(txTlrCode + "\0"), System.Text.Encoding.UTF8.GetBytes(txTZ + "\0"), szErrMsg);
              if (r1 < 0)
              {
 

@@ -6,7 +6,6 @@
  * 指纹仪上的手指：工作目录下 finger.txt 的内容（没有这个文件就是没有按手指）。
  * 登记的指纹：下面 enrolled 表里每个柜员一枚（100003 没有登记），比对就是与该柜员登记的那枚比较。
  */
-#include <ctype.h>
 #include <stdio.h>
 #include <string.h>
 
@@ -16,14 +15,13 @@ static const char *enrolled[][2] = {
     {"200001", "FP-200001-S5D1"},
 };
 
-/* 程序传来的柜员号是没有结尾 0 的字节数组，所以按登记表里的号码比前缀，并要求号码到此为止 */
+/* 程序传来的柜员号是以 0 结尾的字符串 */
 static const char *finger_of(const char *tlr)
 {
-    size_t i, n;
+    size_t i;
     if (!tlr) return NULL;
     for (i = 0; i < sizeof enrolled / sizeof enrolled[0]; i++) {
-        n = strlen(enrolled[i][0]);
-        if (strncmp(tlr, enrolled[i][0], n) == 0 && !isalnum((unsigned char)tlr[n]))
+        if (strcmp(tlr, enrolled[i][0]) == 0)
             return enrolled[i][1];
     }
     return NULL;
@@ -65,7 +63,7 @@ int FPIFingerMatch(const char *cpSysCode, const char *cpOrgCode, const char *cpT
         strcpy(cpErrMsg, "柜员未登记指纹");
         return -1;
     }
-    if (!cpFpData || strncmp(cpFpData, finger, strlen(finger) + 1) != 0) {
+    if (!cpFpData || strcmp(cpFpData, finger) != 0) {
         strcpy(cpErrMsg, "指纹不符");
         return -2;
     }

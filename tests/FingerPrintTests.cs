@@ -48,7 +48,7 @@ namespace galrorio.Tests
         [Theory]
         [InlineData("100002", "FP-100001-A7K2", "\r\n指纹认证失败 = 指纹不符")]
         [InlineData("100003", "FP-100001-A7K2", "\r\n获取用户状态失败 = 柜员未登记指纹")]
-        [InlineData("100002", null, "\r\n指纹认证失败 = 指纹不符")]
+        [InlineData("100002", null, "\r\n采集指纹特征失败 = -1")]
         public void OtherFingerKeepsTheMainWindow(string empID, string finger, string driverMessage)
         {
             if (finger != null) Finger(finger);
