@@ -392,15 +392,18 @@ namespace galrorio
                         // and gets 302 characters.
                         string newcon = content.Substring(33 * 6);
                         resetFmContent(newcon);
+                        // A last page of six full lines is now all typed, so the test ends.
+                        if (newcon.Length == 0)
+                            this.Close();
                         return;
                     }
                     rtb.Focus();
                 }
 
                 inputText = inputTextInPrePages + tRTB1.Text + tRTB2.Text + tRTB3.Text + tRTB4.Text + tRTB5.Text + tRTB6.Text;
-                // The test ends early once the total typed length equals the source length,
+                // The test ends early once the total typed length reaches the source length,
                 // whether or not the characters match.
-                if (inputText.Length == CompleteContent.Length)
+                if (inputText.Length >= CompleteContent.Length)
                 {
                     this.Close();
                 }
@@ -478,10 +481,11 @@ namespace galrorio
 
         protected override void OnClosed(EventArgs e)
         {
-            // The message filter added in the constructor is removed here so it does not outlive
-            // this form.
+            // The message filter added in the constructor and the close timer are released here so
+            // they do not outlive this form.
             Application.RemoveMessageFilter(Program.filter);
-            this.Close();
+            this.monitor.Dispose();
+            base.OnClosed(e);
         }
 
 
@@ -654,7 +658,7 @@ namespace galrorio
             if (lastIndex == -1)
                 lastIndex = 0;
             LinkedList<int> idxl = new LinkedList<int>();
-            for (int i = lastIndex; i < current.Length; i++)
+            for (int i = lastIndex; i < current.Length && i < target.Length; i++)
             {
                 if (target[i] != current[i])
                     idxl.AddLast(i);

@@ -40,20 +40,23 @@ namespace galrorio
             dictCB.Items.Clear();
             string appPath = Assembly.GetExecutingAssembly().Location;
             appPath = Path.GetDirectoryName(appPath);
-            string[] fileNames = Directory.GetFiles(appPath + "\\HanziKu\\");
+            string[] fileNames = Directory.GetFiles(appPath + "\\HanziKu\\", "*.dat");
 
             foreach (string fileName in fileNames)
             {
                 // This strips the folder and the extension, so "…\HanziKu\abc.dat" lists as "abc".
                 dictCB.Items.Add(Path.GetFileNameWithoutExtension(fileName));
             }
-            // This assumes HanziKu holds at least one file. With an empty folder, Items[0] throws.
-            dictCB.Text = dictCB.Items[0].ToString();
+            // An empty HanziKu leaves the list empty and nothing selected.
+            if (dictCB.Items.Count > 0)
+                dictCB.Text = dictCB.Items[0].ToString();
             this.Update();
         }
 
         private void startBT_Click(object sender, EventArgs e)
         {
+            if (dictCB.Items.Count == 0)
+                return;
             string appPath = Assembly.GetExecutingAssembly().Location;
             appPath = Path.GetDirectoryName(appPath);
             // The listed name has its extension stripped, so only a bank saved as .dat can be
@@ -95,12 +98,12 @@ namespace galrorio
             while (totalcount > 0)
             {
                 int sa = random.Next();
-                // Duplicates collapse: each pick removes every copy of that character, so the
-                // result holds each distinct character once, in random order. For example, "aab"
-                // yields "ab" or "ba".
+                // Each pick removes only the picked position, so the result holds every character
+                // of the input, duplicates included, in random order. For example, "aab" yields
+                // "aab", "aba" or "baa".
                 int idx = sa % totalcount;
                 sb.Append(input[idx]);
-                input = input.Replace(input[idx].ToString(), "");
+                input = input.Remove(idx, 1);
                 totalcount = input.Length;
             }
             return sb.ToString();

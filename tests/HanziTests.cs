@@ -43,6 +43,62 @@ namespace galrorio.Tests
             Assert.Equal(InputLanguage.InstalledInputLanguages[0].LayoutName, Util.getCfg(new[] { "CurrentIME" })["CurrentIME"]);
         }
 
+        [Fact]
+        public void CommittingPastTheLastLineEndsTheTest()
+        {
+            string report = null;
+            Ui.Start(Ui.On<LoginFm>(f => Ui.Click(f, "PracticeBT_Click")), Ui.Box(),
+                Ui.On<ProjectsFm>(f => Ui.Click(f, "HanziBT_Click")),
+                Ui.On<HanziEntryFm>(f => Ui.Click(f, "startBT_Click")),
+                Ui.On<HanZiPlayFm>(f =>
+                {
+                    Type(f, Text.Substring(0, 264));
+                    // 输入法一次上屏的字超出最后一行原文
+                    Type(f, Text.Substring(264) + "错错");
+                }),
+                Ui.On<ReportFm>(f => { report = Ui.Get<Label>(f, "scoreLB").Text; Ui.Click(f, "OKBT_Click"); }),
+                Ui.Close<ProjectsFm>());
+            Assert.Equal("本次成绩：267 分", report);
+            Assert.Single(Ui.Messages);
+        }
+
+        [Fact]
+        public void EmptyBankFolderLoadsAndRandomOrderKeepsEveryCharacter()
+        {
+            string[] files = Directory.GetFiles("HanziKu");
+            string away = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            foreach (string file in files) File.Move(file, Path.Combine(away, Path.GetFileName(file)));
+            int emptyCount = -1;
+            string[] banks = null;
+            string played = null;
+            Ui.Step[] quit = Ui.Quit(s => { });
+            try
+            {
+                Ui.Start(Ui.On<LoginFm>(f => Ui.Click(f, "PracticeBT_Click")), Ui.Box(),
+                    Ui.On<ProjectsFm>(f => Ui.Click(f, "HanziBT_Click")),
+                    Ui.On<HanziEntryFm>(f =>
+                    {
+                        emptyCount = Ui.Get<ComboBox>(f, "dictCB").Items.Count;
+                        foreach (string file in files) File.Move(Path.Combine(away, Path.GetFileName(file)), file);
+                        Ui.Click(f, "refreshDictBT_Click");
+                        banks = Ui.Get<ComboBox>(f, "dictCB").Items.Cast<string>().ToArray();
+                        Ui.Get<CheckBox>(f, "ranOrderCB").Checked = true;
+                        Ui.Click(f, "startBT_Click");
+                    }),
+                    Ui.On<HanZiPlayFm>(f => played = Ui.Get<string>(f, "CompleteContent")), quit[0], quit[1], quit[2],
+                    Ui.Close<ProjectsFm>());
+            }
+            finally
+            {
+                foreach (string file in files)
+                    if (!File.Exists(file)) File.Move(Path.Combine(away, Path.GetFileName(file)), file);
+                Directory.Delete(away);
+            }
+            Assert.Equal(0, emptyCount);
+            Assert.Equal(new[] { "柜面服务" }, banks);
+            Assert.Equal(Text.OrderBy(c => c), played.OrderBy(c => c));
+        }
+
         [Theory]
         [InlineData("HanziBT_Click")]
         [InlineData("BiaoshiBT_Click")]

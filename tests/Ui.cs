@@ -66,12 +66,13 @@ namespace galrorio.Tests
             return On<T>(f => f.Close());
         }
 
-        /// <summary>清空会话后运行 Main，依次执行 steps；30 秒内没有做完则关闭所有窗体并失败</summary>
+        /// <summary>清空会话后运行 Main，依次执行 steps；30 秒内没有做完则逐个关闭窗体并失败</summary>
         public static void Start(params Step[] steps)
         {
             ((Dictionary<string, string>)typeof(Program).GetField("infos", Any).GetValue(null)).Clear();
             Messages.Clear();
             int next = 0;
+            Form closing = null;
             DateTime until = DateTime.Now.AddSeconds(30);
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -81,8 +82,13 @@ namespace galrorio.Tests
                 Form top = open.LastOrDefault(f => f.GetType().Name == "MessageBoxForm") ?? open.LastOrDefault();
                 if (DateTime.Now > until)
                 {
-                    timer.Stop();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
+                    // 每次关一个窗体，也在消息循环里关，计时器不停：关闭时打开的对话框（如成绩单）下一次再关
+                    Form last = top ?? Application.OpenForms.Cast<Form>().LastOrDefault();
+                    if (last != null && last != closing)
+                    {
+                        closing = last;
+                        last.BeginInvoke(new Action(last.Close));
+                    }
                 }
                 else if (next < steps.Length && top != null && steps[next].Ready(top))
                 {
