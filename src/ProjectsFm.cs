@@ -129,8 +129,9 @@ namespace galrorio
                 Program.mainFm.Close();
             }
             // Formats from the template in msg rather than msgLB.Text, because the label text has
-            // already had its placeholders replaced.
-            msgLB.Text = msg.Replace("#1", leftMinutes.ToString()).Replace("#2", leftSeconds.ToString());
+            // already had its placeholders replaced. Practice mode keeps its own notice.
+            if (Program.getInfo("Local") != "True")
+                msgLB.Text = msg.Replace("#1", leftMinutes.ToString()).Replace("#2", leftSeconds.ToString());
             this.Update();
         }
 
@@ -165,8 +166,8 @@ namespace galrorio
                 this.Close();
             }
         }
-        //获取配置信息
-        private void GetCfg()
+        //获取配置信息，失败时关闭窗体并返回 false
+        private bool GetCfg()
         {
             try
             {
@@ -198,7 +199,9 @@ namespace galrorio
             {
                 MessageBox.Show("网络故障,请重新启动程序！" + err.Message);
                 this.Close();                
+                return false;
             }
+            return true;
         }
         private void SaveIMECfg()
         {
@@ -225,8 +228,8 @@ namespace galrorio
             }
 
             // Refreshes the file names and remaining time from the server before the time check;
-            // on a network error GetCfg closes the form but this method still continues.
-            GetCfg();
+            // on a network error GetCfg closes the form and this method stops.
+            if (!GetCfg()) return;
             int intervalSec = INTERVAL;
             // Only whole minutes are compared, so 5 min 59 s counts as 300 s and passes, while 4
             // min 59 s counts as 240 s and is refused.
@@ -303,7 +306,7 @@ namespace galrorio
                 this.Show();
                 return;
             }
-            GetCfg();
+            if (!GetCfg()) return;
             int intervalSec = INTERVAL;
 
             if (leftMinutes * 60 < INTERVAL)
@@ -359,25 +362,32 @@ namespace galrorio
             {    
             return;
             }
-            NetworkUtil.HttpClient client = new NetworkUtil.HttpClient();
-            NameValueCollection nvc = new NameValueCollection();
-            nvc.Add("EmpID", Program.getInfo("EmpID"));
-            nvc.Add("ExID", Program.getInfo("ExID"));
-            string serverIP = Program.getInfo("ServerIP");
-            string url = "http://" + serverIP + "/Interface/Examination.ashx?Action=ViewScore";
-            string retString = client.PostData(url, nvc);
+            try
+            {
+                NetworkUtil.HttpClient client = new NetworkUtil.HttpClient();
+                NameValueCollection nvc = new NameValueCollection();
+                nvc.Add("EmpID", Program.getInfo("EmpID"));
+                nvc.Add("ExID", Program.getInfo("ExID"));
+                string serverIP = Program.getInfo("ServerIP");
+                string url = "http://" + serverIP + "/Interface/Examination.ashx?Action=ViewScore";
+                string retString = client.PostData(url, nvc);
 
-            JsonData js = new JsonData();
-                js = JsonMapper.ToObject(retString);
+                JsonData js = new JsonData();
+                    js = JsonMapper.ToObject(retString);
 
-            string hanziScore = js["HanziScore"].ToString();
-            string biaoshiScore = js["BiaoshiScore"].ToString();
-            // An empty score means no attempt has been recorded yet.
-            if (hanziScore == "")
-                hanziScore = "无";
-            if (biaoshiScore == "")
-                biaoshiScore = "无";
-            MessageBox.Show("汉字最好成绩： " + hanziScore + "  表式最好成绩: " + biaoshiScore);
+                string hanziScore = js["HanziScore"].ToString();
+                string biaoshiScore = js["BiaoshiScore"].ToString();
+                // An empty score means no attempt has been recorded yet.
+                if (hanziScore == "")
+                    hanziScore = "无";
+                if (biaoshiScore == "")
+                    biaoshiScore = "无";
+                MessageBox.Show("汉字最好成绩： " + hanziScore + "  表式最好成绩: " + biaoshiScore);
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show("网络故障,请重新启动程序！" + err.Message);
+            }
         }
 
         private void CloseBT_Click(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -62,11 +63,23 @@ namespace galrorio.Tests
             bool bankShown = true;
             Ui.Start(Ui.On<LoginFm>(f => Ui.Click(f, "PracticeBT_Click")), Ui.Box(),
                 Ui.On<ProjectsFm>(f => { title = Ui.Get<Control>(f, "labelX1").Text; bankShown = Ui.Get<Label>(f, "label2").Visible; f.Close(); },
-                    f => Ui.Get<Label>(f, "msgLB").Text.Contains("5分0秒")));
+                    f => Ui.Get<Label>(f, "msgLB").Text == "当前模式是练习模式，将不计分！"));
             Assert.Equal(new[] { "当前模式是练习模式，不会记录分数。如您要考试请退出重进！" }, Ui.Messages);
             Assert.Equal("台州农信达标系统----练习模式", title);
             Assert.False(bankShown);
             Assert.Null(Program.getInfo("EmpName"));
+        }
+
+        [Fact]
+        public void NetworkFailureOnTheMainWindowIsReportedAndStartsNoTest()
+        {
+            Ui.NewExam();
+            Ui.Start(Ui.Login("100002"),
+                Ui.On<ProjectsFm>(f => { Program.AddInfo("ServerIP", "127.0.0.1:1"); Ui.Click(f, "ViewScoreBT_Click"); }), Ui.Box(),
+                Ui.On<ProjectsFm>(f => Ui.Click(f, "HanziBT_Click")), Ui.Box(), Ui.Box(), Ui.Box());
+            Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("网络故障,请重新启动程序！")));
+            // 主窗口关闭后不再往下开考：不保存输入法，也不打开考试窗体
+            Assert.Null(Program.getInfo("SelectedLanguage"));
         }
 
         [Fact]
