@@ -57,13 +57,16 @@ namespace galrorio
                 ItemsCB.Items.Add(numList[i].ToString());
             }
             
-            // An empty folder makes Items[0] throw here.
-            ItemsCB.Text = ItemsCB.Items[0].ToString();
+            // An empty folder leaves the list empty and nothing selected.
+            if (ItemsCB.Items.Count > 0)
+                ItemsCB.Text = ItemsCB.Items[0].ToString();
             this.Update();
         }
 
         private void StartBT_Click(object sender, EventArgs e)
         {
+            if (ItemsCB.Items.Count == 0)
+                return;
             String AppPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
             AppPath = Path.GetDirectoryName(AppPath);
 
