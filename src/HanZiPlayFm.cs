@@ -12,12 +12,11 @@ namespace galrorio
     public partial class HanZiPlayFm : Form
     {
         /// <summary>
-        /// Characters per display line; the page-splitting code uses the literal 33, which must
-        /// match this value.
+        /// Characters per display line; the page is split into LINES lines of this width.
         /// </summary>
         const int LINE_WIDTH = 33;
-        const int INTERVEL = 60;
-        const int FRONTSIZE = 20;
+        const int MINUTES_PER_HOUR = 60;
+        const int FONTSIZE = 20;
 
         private const int LINES = 6;
 
@@ -131,9 +130,9 @@ namespace galrorio
 
             string head = this.GetHeadReport();
             // inputText.Length − count also counts characters typed beyond the source length.
-            double socre = count - 0.5 * (inputText.Length - count);
-            socre = socre > 0 ? socre : 0;
-            ReportFm report = new ReportFm(head,"Hanzi",socre.ToString());
+            double score = count - 0.5 * (inputText.Length - count);
+            score = score > 0 ? score : 0;
+            ReportFm report = new ReportFm(head,"Hanzi",score.ToString());
             report.ShowDialog();
             Program.mainFm.Visible = true;
         }
@@ -163,8 +162,8 @@ namespace galrorio
 
             for (int i = 0; i < tRTBs.Length; i++)
             {
-                tRTBs[i].Font = new Font(tRTB1.Font.FontFamily, FRONTSIZE);
-                lRTBs[i].Font = new Font(tRTB1.Font.FontFamily, FRONTSIZE);
+                tRTBs[i].Font = new Font(tRTB1.Font.FontFamily, FONTSIZE);
+                lRTBs[i].Font = new Font(tRTB1.Font.FontFamily, FONTSIZE);
             }
 
             for (int i = 0; i < tRTBs.Length; i++)
@@ -191,56 +190,56 @@ namespace galrorio
             // Splits the page into 33-character display lines; the last non-empty line takes the
             // remainder and later lines are cleared. For example, 150 characters fill lines 1–4
             // with 33 each and line 5 with 18.
-            if (content.Length >= 33 * 6)
+            if (content.Length >= LINE_WIDTH * LINES)
             {
-                lRTB1.Text = content.Substring(0, 33);
-                lRTB2.Text = content.Substring(33, 33);
-                lRTB3.Text = content.Substring(66, 33);
-                lRTB4.Text = content.Substring(99, 33);
-                lRTB5.Text = content.Substring(132, 33);
-                lRTB6.Text = content.Substring(165, 33);
+                lRTB1.Text = content.Substring(0, LINE_WIDTH);
+                lRTB2.Text = content.Substring(LINE_WIDTH, LINE_WIDTH);
+                lRTB3.Text = content.Substring(LINE_WIDTH * 2, LINE_WIDTH);
+                lRTB4.Text = content.Substring(LINE_WIDTH * 3, LINE_WIDTH);
+                lRTB5.Text = content.Substring(LINE_WIDTH * 4, LINE_WIDTH);
+                lRTB6.Text = content.Substring(LINE_WIDTH * 5, LINE_WIDTH);
             }
-            else if (content.Length >= 33 * 5)
+            else if (content.Length >= LINE_WIDTH * 5)
             {
                 
-                lRTB1.Text = content.Substring(0, 33);
-                lRTB2.Text = content.Substring(33, 33);
-                lRTB3.Text = content.Substring(66, 33);
-                lRTB4.Text = content.Substring(99, 33);
-                lRTB5.Text = content.Substring(132, 33);
-                lRTB6.Text = content.Substring(165, content.Length - 33 * 5);
+                lRTB1.Text = content.Substring(0, LINE_WIDTH);
+                lRTB2.Text = content.Substring(LINE_WIDTH, LINE_WIDTH);
+                lRTB3.Text = content.Substring(LINE_WIDTH * 2, LINE_WIDTH);
+                lRTB4.Text = content.Substring(LINE_WIDTH * 3, LINE_WIDTH);
+                lRTB5.Text = content.Substring(LINE_WIDTH * 4, LINE_WIDTH);
+                lRTB6.Text = content.Substring(LINE_WIDTH * 5, content.Length - LINE_WIDTH * 5);
             }
-            else if (content.Length >= 33 * 4)
+            else if (content.Length >= LINE_WIDTH * 4)
             {
-                lRTB1.Text = content.Substring(0, 33);
-                lRTB2.Text = content.Substring(33, 33);
-                lRTB3.Text = content.Substring(66, 33);
-                lRTB4.Text = content.Substring(99, 33);
-                lRTB5.Text = content.Substring(132, content.Length - 33 * 4);
+                lRTB1.Text = content.Substring(0, LINE_WIDTH);
+                lRTB2.Text = content.Substring(LINE_WIDTH, LINE_WIDTH);
+                lRTB3.Text = content.Substring(LINE_WIDTH * 2, LINE_WIDTH);
+                lRTB4.Text = content.Substring(LINE_WIDTH * 3, LINE_WIDTH);
+                lRTB5.Text = content.Substring(LINE_WIDTH * 4, content.Length - LINE_WIDTH * 4);
                 lRTB6.Text = "";
             }
-            else if (content.Length >= 33 * 3)
+            else if (content.Length >= LINE_WIDTH * 3)
             {
-                lRTB1.Text = content.Substring(0, 33);
-                lRTB2.Text = content.Substring(33, 33);
-                lRTB3.Text = content.Substring(66, 33);
-                lRTB4.Text = content.Substring(99, content.Length - 33 * 3);
+                lRTB1.Text = content.Substring(0, LINE_WIDTH);
+                lRTB2.Text = content.Substring(LINE_WIDTH, LINE_WIDTH);
+                lRTB3.Text = content.Substring(LINE_WIDTH * 2, LINE_WIDTH);
+                lRTB4.Text = content.Substring(LINE_WIDTH * 3, content.Length - LINE_WIDTH * 3);
                 lRTB5.Text = "";
                 lRTB6.Text = "";
             }
-            else if (content.Length >= 33 * 2)
+            else if (content.Length >= LINE_WIDTH * 2)
             {
-                lRTB1.Text = content.Substring(0, 33);
-                lRTB2.Text = content.Substring(33, 33);
-                lRTB3.Text = content.Substring(66, content.Length - 33 * 2);
+                lRTB1.Text = content.Substring(0, LINE_WIDTH);
+                lRTB2.Text = content.Substring(LINE_WIDTH, LINE_WIDTH);
+                lRTB3.Text = content.Substring(LINE_WIDTH * 2, content.Length - LINE_WIDTH * 2);
                 lRTB4.Text = "";
                 lRTB5.Text = "";
                 lRTB6.Text = "";
             }
-            else if (content.Length >= 33)
+            else if (content.Length >= LINE_WIDTH)
             {
-                lRTB1.Text = content.Substring(0, 33);
-                lRTB2.Text = content.Substring(33, content.Length - 33);
+                lRTB1.Text = content.Substring(0, LINE_WIDTH);
+                lRTB2.Text = content.Substring(LINE_WIDTH, content.Length - LINE_WIDTH);
                 lRTB3.Text = "";
                 lRTB4.Text = "";
                 lRTB5.Text = "";
@@ -295,12 +294,11 @@ namespace galrorio
                 {
                     if (ct[i] == '　')
                         continue;
-                    int ascii = ct[i];
+                    char c = ct[i];
                     // Keeps only characters from 19968 to 40869, the basic CJK Unified Ideographs
                     // block; anything else is removed from the whole line and the scan restarts.
-                    if (ascii > 40869 || ascii < 19968)
+                    if (c > 40869 || c < 19968)
                     {
-                        char c = (char)ascii;
                         ct = ct.Replace("" + c, "");
                         i = 0;
                         continue;
@@ -390,7 +388,7 @@ namespace galrorio
                         inputTextInPrePages = inputTextInPrePages + tRTB1.Text + tRTB2.Text + tRTB3.Text + tRTB4.Text + tRTB5.Text + tRTB6.Text;
                         // For example, with 500 characters left, the new page starts at index 198
                         // and gets 302 characters.
-                        string newcon = content.Substring(33 * 6);
+                        string newcon = content.Substring(LINE_WIDTH * LINES);
                         resetFmContent(newcon);
                         // A last page of six full lines is now all typed, so the test ends.
                         if (newcon.Length == 0)
@@ -500,10 +498,8 @@ namespace galrorio
             StringBuilder wrong = new StringBuilder();
             inputText = inputTextInPrePages+tRTB1.Text + tRTB2.Text + tRTB3.Text + tRTB4.Text + tRTB5.Text + tRTB6.Text;
             int maxindex = CompleteContent.Length;
-            string curStr = "";
             if (inputText.Length <= CompleteContent.Length)
                 maxindex = inputText.Length;
-            curStr = CompleteContent.Substring(0, maxindex);
             for (int i = 0; i < maxindex; i++)
             {
                 if (CompleteContent[i] != inputText[i])
@@ -556,10 +552,8 @@ namespace galrorio
             StringBuilder wrong = new StringBuilder();
             inputText = inputTextInPrePages+tRTB1.Text + tRTB2.Text + tRTB3.Text + tRTB4.Text + tRTB5.Text + tRTB6.Text;
             int maxindex = CompleteContent.Length;
-            string curStr = "";
             if (inputText.Length <= CompleteContent.Length)
                 maxindex = inputText.Length;
-            curStr = CompleteContent.Substring(0, maxindex);
             for (int i = 0; i < maxindex; i++)
             {
                 if (CompleteContent[i] != inputText[i])
@@ -576,7 +570,7 @@ namespace galrorio
                 +"#5000"+" 个／分   准 确 率: "+"#6000"+" ％");
 
             // Hours are folded into minutes, so 1 h 5 min shows as 65.
-            string tmpstr = (consumedTM.Hours * INTERVEL + consumedTM.Minutes).ToString();
+            string tmpstr = (consumedTM.Hours * MINUTES_PER_HOUR + consumedTM.Minutes).ToString();
             tmpstr = Util.AppendBS(tmpstr, 3 - tmpstr.Length);
             report=report.Replace("#10",tmpstr);
 
