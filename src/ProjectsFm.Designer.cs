@@ -24,7 +24,7 @@ namespace galrorio
             this.ViewScoreBT = new DevComponents.DotNetBar.ButtonX();
             this.IMEsCB = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.FingureHintLB = new System.Windows.Forms.Label();
+            this.FingerHintLB = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.HanziBT.SuspendLayout();
@@ -128,16 +128,16 @@ namespace galrorio
             this.label1.TabIndex = 32;
             this.label1.Text = "清选择汉字输入法";
             // 
-            // FingureHintLB
+            // FingerHintLB
             // 
-            this.FingureHintLB.AutoSize = true;
-            this.FingureHintLB.BackColor = System.Drawing.Color.Transparent;
-            this.FingureHintLB.ForeColor = System.Drawing.Color.Red;
-            this.FingureHintLB.Location = new System.Drawing.Point(165, 40);
-            this.FingureHintLB.Name = "FingureHintLB";
-            this.FingureHintLB.Size = new System.Drawing.Size(77, 12);
-            this.FingureHintLB.TabIndex = 34;
-            this.FingureHintLB.Text = "请按指纹....";
+            this.FingerHintLB.AutoSize = true;
+            this.FingerHintLB.BackColor = System.Drawing.Color.Transparent;
+            this.FingerHintLB.ForeColor = System.Drawing.Color.Red;
+            this.FingerHintLB.Location = new System.Drawing.Point(165, 40);
+            this.FingerHintLB.Name = "FingerHintLB";
+            this.FingerHintLB.Size = new System.Drawing.Size(77, 12);
+            this.FingerHintLB.TabIndex = 34;
+            this.FingerHintLB.Text = "请按指纹....";
             // 
             // label2
             // 
@@ -168,7 +168,7 @@ namespace galrorio
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.ClientSize = new System.Drawing.Size(400, 195);
             this.Controls.Add(this.BiaoshiBT);
-            this.Controls.Add(this.FingureHintLB);
+            this.Controls.Add(this.FingerHintLB);
             this.Controls.Add(this.IMEsCB);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.ViewScoreBT);
@@ -200,7 +200,7 @@ namespace galrorio
         private DevComponents.DotNetBar.ButtonX ViewScoreBT;
         private System.Windows.Forms.ComboBox IMEsCB;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label FingureHintLB;
+        private System.Windows.Forms.Label FingerHintLB;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
     }

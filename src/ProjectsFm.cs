@@ -25,7 +25,7 @@ namespace galrorio
         /// Seconds counted by the one-second timer since the form opened, subtracted from the
         /// server-reported window.
         /// </summary>
-        int eclipseSec = 0;
+        int elapsedSec = 0;
         string msg = "您的考试时间剩余#1分#2秒";
         private bool isMouseDown = false;        // Is mouse down on form
         public ProjectsFm()
@@ -34,7 +34,7 @@ namespace galrorio
             Program.mainFm = this;
             
             refreshTimer = new System.Windows.Forms.Timer();
-            refreshTimer.Tick += new EventHandler(timeout); ;
+            refreshTimer.Tick += new EventHandler(timeout);
             refreshTimer.Enabled = true;
             refreshTimer.Interval = 1000;
             refreshTimer.Start();
@@ -47,7 +47,7 @@ namespace galrorio
             InputLanguage inputlanguage = InputLanguage.InstalledInputLanguages[IMEsCB.SelectedIndex];
             InputLanguage.CurrentInputLanguage = inputlanguage;
 
-            FingureHintLB.Visible = false;
+            FingerHintLB.Visible = false;
             msgLB.Visible = true;
         }
 
@@ -90,7 +90,7 @@ namespace galrorio
         
         /// <summary>
         /// Remaining time is recomputed from fixed server values on each tick. Example: EndTime
-        /// 10:30:00, server time 10:00:00, eclipseSec 65 gives 1800 - 65 = 1735 s, i.e. 28 min 55
+        /// 10:30:00, server time 10:00:00, elapsedSec 65 gives 1800 - 65 = 1735 s, i.e. 28 min 55
         /// s.
         /// </summary>
         private void updateLeftTime()
@@ -107,8 +107,8 @@ namespace galrorio
                 return;
             }
             
-            TimeSpan tSpan2  = Convert.ToDateTime(Program.getInfo("EndTime")) - Convert.ToDateTime(Program.getInfo("CurrentServerTime"));
-            int leftSec = (int)tSpan2.TotalSeconds - eclipseSec;
+            TimeSpan tSpan  = Convert.ToDateTime(Program.getInfo("EndTime")) - Convert.ToDateTime(Program.getInfo("CurrentServerTime"));
+            int leftSec = (int)tSpan.TotalSeconds - elapsedSec;
             leftMinutes = leftSec / 60;
             leftSeconds = leftSec % 60;
             label2.Visible = true;
@@ -118,7 +118,7 @@ namespace galrorio
         // Update displayed value
         private void timeout(object sender, EventArgs e)
         {
-            eclipseSec++;
+            elapsedSec++;
             updateLeftTime();
             // Once time runs out the timer is stopped before the blocking message box, so no
             // further ticks reopen the dialog.
@@ -135,7 +135,7 @@ namespace galrorio
             this.Update();
         }
 
-        private void GetCfg2()
+        private void ShowBankCfg()
         {
             try
             {
@@ -146,8 +146,7 @@ namespace galrorio
                 string url = "http://" + serverIP + "/Interface/Examination.ashx?Action=Config";
                 string retString = client.PostData(url, nvc);
 
-                JsonData js = new JsonData();
-                js = JsonMapper.ToObject(retString);
+                JsonData js = JsonMapper.ToObject(retString);
 
                 string hanziFile = js["HanziFile"].ToString();
                 if (js["Hanzi"].ToString() == "0")
@@ -178,8 +177,7 @@ namespace galrorio
                 string url = "http://" + serverIP + "/Interface/Examination.ashx?Action=Config";
                 string retString = client.PostData(url, nvc);
 
-                JsonData js = new JsonData();
-                js = JsonMapper.ToObject(retString);
+                JsonData js = JsonMapper.ToObject(retString);
 
                 string hanziFile = js["HanziFile"].ToString();
                 string biaoshiFile = js["BiaoshiFile"].ToString();
@@ -230,7 +228,6 @@ namespace galrorio
             // Refreshes the file names and remaining time from the server before the time check;
             // on a network error GetCfg closes the form and this method stops.
             if (!GetCfg()) return;
-            int intervalSec = INTERVAL;
             // Only whole minutes are compared, so 5 min 59 s counts as 300 s and passes, while 4
             // min 59 s counts as 240 s and is refused.
             if (leftMinutes * 60 < INTERVAL)
@@ -251,16 +248,16 @@ namespace galrorio
             else
             {
                 //指纹验证
-                    if (!VerifyFingure()) return;
+                    if (!VerifyFinger()) return;
             }
             SaveIMECfg();
             //打开文件
-            HanZiPlayFm playform = new HanZiPlayFm(Program.getInfo("HanziFile"),new SortedDictionary<TimeSpan,string>(), intervalSec);
+            HanZiPlayFm playform = new HanZiPlayFm(Program.getInfo("HanziFile"),new SortedDictionary<TimeSpan,string>(), INTERVAL);
             this.Hide();
             playform.ShowDialog();
             this.Show();
             msgLB.Visible = true;
-            FingureHintLB.Visible = false;
+            FingerHintLB.Visible = false;
             this.Update();
         }
 
@@ -268,12 +265,12 @@ namespace galrorio
         /// Returns true without any check when fingerprint verification is turned off; both label
         /// states are restored on every exit path.
         /// </summary>
-        private bool  VerifyFingure() 
+        private bool  VerifyFinger() 
         {
             if (Program.getInfo("isFingerPrintVerify") == "True")
             {
                 msgLB.Visible = false;
-                FingureHintLB.Visible = true;
+                FingerHintLB.Visible = true;
                 this.Update();
                 // GetFinger must run first because it fills the feature data that VerifyFinger
                 // sends for matching.
@@ -284,14 +281,14 @@ namespace galrorio
                 if (!access)
                 {
                         MessageBox.Show("柜员指纹验证失败");
-                        FingureHintLB.Visible = false;
+                        FingerHintLB.Visible = false;
                         msgLB.Visible = true;
                         
                         return false;
                 }
             }
             msgLB.Visible = true;
-            FingureHintLB.Visible = false;
+            FingerHintLB.Visible = false;
             this.Update();
             return true;
         }
@@ -307,7 +304,6 @@ namespace galrorio
                 return;
             }
             if (!GetCfg()) return;
-            int intervalSec = INTERVAL;
 
             if (leftMinutes * 60 < INTERVAL)
             {
@@ -327,7 +323,7 @@ namespace galrorio
             else
             {
                 //指纹验证
-                    if (!VerifyFingure()) return;
+                    if (!VerifyFinger()) return;
             }
 
             //打开文件
@@ -340,19 +336,19 @@ namespace galrorio
             // Only "0" and "1" open a form; any other value just hides and reshows this window.
             if(dbName =="0"){
                 //达标
-                BiaoShiPlayFm playForm = new BiaoShiPlayFm(lines, intervalSec);
+                BiaoShiPlayFm playForm = new BiaoShiPlayFm(lines, INTERVAL);
                 playForm.ShowDialog();
             }
             if (dbName == "1")
             {
                 //比赛
-                BiaoShiPlayBiSai playForm2 = new BiaoShiPlayBiSai(lines, intervalSec);
-                playForm2.ShowDialog();
+                BiaoShiPlayBiSai playForm = new BiaoShiPlayBiSai(lines, INTERVAL);
+                playForm.ShowDialog();
             }
 
             this.Show();
             msgLB.Visible = true;
-            FingureHintLB.Visible = false;
+            FingerHintLB.Visible = false;
             this.Update();
         }
 
@@ -372,8 +368,7 @@ namespace galrorio
                 string url = "http://" + serverIP + "/Interface/Examination.ashx?Action=ViewScore";
                 string retString = client.PostData(url, nvc);
 
-                JsonData js = new JsonData();
-                    js = JsonMapper.ToObject(retString);
+                JsonData js = JsonMapper.ToObject(retString);
 
                 string hanziScore = js["HanziScore"].ToString();
                 string biaoshiScore = js["BiaoshiScore"].ToString();
@@ -409,12 +404,12 @@ namespace galrorio
             else
             {
                 this.labelX1.Text = "台州农信达标系统----" + "[" + Program.getInfo("EmpID") + "]-" + Program.getInfo("EmpName") ;
-                TimeSpan tSpan2 = Convert.ToDateTime(Program.getInfo("EndTime")) - Convert.ToDateTime(Program.getInfo("CurrentServerTime"));
-                GetCfg2();
+                TimeSpan tSpan = Convert.ToDateTime(Program.getInfo("EndTime")) - Convert.ToDateTime(Program.getInfo("CurrentServerTime"));
+                ShowBankCfg();
                 // TotalMinutes is truncated and Seconds is the seconds component, so 28.5 minutes
                 // gives 28 min 30 s.
-                this.leftMinutes = (int)tSpan2.TotalMinutes;
-                this.leftSeconds = tSpan2.Seconds;
+                this.leftMinutes = (int)tSpan.TotalMinutes;
+                this.leftSeconds = tSpan.Seconds;
             }
         }
         // Mouse-down: Top, left or not on the form at all

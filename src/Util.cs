@@ -174,8 +174,7 @@ namespace galrorio
 
                 string returnString = nh.PostData(url, nc);
 
-                JsonData ret = new JsonData();
-                ret = JsonMapper.ToObject(returnString);
+                JsonData ret = JsonMapper.ToObject(returnString);
 
                 // Any missing key throws here before any check runs, and the catch below shows the
                 // exception text and denies login.
