@@ -13,11 +13,11 @@ namespace galrorio
         private string txMsg = "";
         private string txTZ = "";
 
-        public FingerPrint(string txSysCoder, string txOrgCoder, string txTlrCoder)
+        public FingerPrint(string sysCode, string orgCode, string tlrCode)
         {
-            txSysCode = txSysCoder;
-            txOrgCode = txOrgCoder;
-            txTlrCode = txTlrCoder;
+            txSysCode = sysCode;
+            txOrgCode = orgCode;
+            txTlrCode = tlrCode;
         }
 
         public bool GetFinger()
@@ -35,7 +35,7 @@ namespace galrorio
                 txMsg += sMsg;
                 MessageBox.Show(sMsg);
 
-                return false; ;
+                return false;
             }
             iPort = ret;
             
@@ -74,10 +74,7 @@ namespace galrorio
 
                  // The whole 1024-byte buffer is decoded, not just iDataLen bytes, so trailing
                  // buffer bytes become part of txTZ.
-                 sMsg = System.Text.Encoding.Default.GetString(szTZ);
-                 txTZ = "";
-
-                 txTZ += sMsg;
+                 txTZ = System.Text.Encoding.Default.GetString(szTZ);
              
              }
              //==============================获取指纹特征=====================================================
@@ -101,7 +98,7 @@ namespace galrorio
                  txMsg += sMsg;
 
                  MessageBox.Show(sMsg);
-                 return false; ;
+                 return false;
              }
              // Codes here are encoded as UTF-8, while the status call above uses the system
              // default encoding; both must agree with what the native side expects. Each ends in
