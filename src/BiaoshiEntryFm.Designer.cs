@@ -28,9 +28,9 @@ namespace galrorio
             this.label1 = new System.Windows.Forms.Label();
             this.ItemsCB = new System.Windows.Forms.ComboBox();
             this.StartBT = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.PrintBT = new System.Windows.Forms.Button();
             this.mmc1 = new ControlLib.MMC();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.BiSaiCB = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
             // label1
@@ -61,15 +61,15 @@ namespace galrorio
             this.StartBT.UseVisualStyleBackColor = true;
             this.StartBT.Click += new System.EventHandler(this.StartBT_Click);
             // 
-            // button1
+            // PrintBT
             // 
-            this.button1.Location = new System.Drawing.Point(291, 35);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(49, 23);
-            this.button1.TabIndex = 3;
-            this.button1.Text = "打印";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.PrintBT.Location = new System.Drawing.Point(291, 35);
+            this.PrintBT.Name = "PrintBT";
+            this.PrintBT.Size = new System.Drawing.Size(49, 23);
+            this.PrintBT.TabIndex = 3;
+            this.PrintBT.Text = "打印";
+            this.PrintBT.UseVisualStyleBackColor = true;
+            this.PrintBT.Click += new System.EventHandler(this.PrintBT_Click);
             // 
             // mmc1
             // 
@@ -83,16 +83,16 @@ namespace galrorio
             this.mmc1.TabIndex = 28;
             this.mmc1.MmcClick += new ControlLib.MMC.LMmcClick(this.mmc1_MmcClick);
             // 
-            // checkBox1
+            // BiSaiCB
             // 
-            this.checkBox1.AutoSize = true;
-            this.checkBox1.Location = new System.Drawing.Point(7, 55);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(96, 16);
-            this.checkBox1.TabIndex = 29;
-            this.checkBox1.Text = "是否比赛模式";
-            this.checkBox1.UseVisualStyleBackColor = true;
-            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.BiSaiCB.AutoSize = true;
+            this.BiSaiCB.Location = new System.Drawing.Point(7, 55);
+            this.BiSaiCB.Name = "BiSaiCB";
+            this.BiSaiCB.Size = new System.Drawing.Size(96, 16);
+            this.BiSaiCB.TabIndex = 29;
+            this.BiSaiCB.Text = "是否比赛模式";
+            this.BiSaiCB.UseVisualStyleBackColor = true;
+            this.BiSaiCB.CheckedChanged += new System.EventHandler(this.BiSaiCB_CheckedChanged);
             // 
             // BiaoshiEntryFm
             // 
@@ -100,9 +100,9 @@ namespace galrorio
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.ClientSize = new System.Drawing.Size(354, 80);
-            this.Controls.Add(this.checkBox1);
+            this.Controls.Add(this.BiSaiCB);
             this.Controls.Add(this.mmc1);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.PrintBT);
             this.Controls.Add(this.StartBT);
             this.Controls.Add(this.ItemsCB);
             this.Controls.Add(this.label1);
@@ -124,8 +124,8 @@ namespace galrorio
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox ItemsCB;
         private System.Windows.Forms.Button StartBT;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button PrintBT;
         private ControlLib.MMC mmc1;
-        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox BiSaiCB;
     }
 }

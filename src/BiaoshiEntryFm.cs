@@ -34,11 +34,11 @@ namespace galrorio
 
             string[] filenames = { "" };
 
-            if (checkBox1.Checked)
+            if (BiSaiCB.Checked)
             {
                 filenames = System.IO.Directory.GetFiles(AppPath + "\\BiaoshiKuBiSai\\");
             }
-            else if (!checkBox1.Checked)
+            else if (!BiSaiCB.Checked)
             {
                 filenames = System.IO.Directory.GetFiles(AppPath + "\\BiaoshiKu\\");
             }
@@ -71,11 +71,11 @@ namespace galrorio
             AppPath = Path.GetDirectoryName(AppPath);
 
             string fileName = "";
-            if (checkBox1.Checked)
+            if (BiSaiCB.Checked)
             {
                 fileName = AppPath + "\\BiaoshiKuBiSai\\" + ItemsCB.Text + ".dat";
             }
-            else if(!checkBox1.Checked)
+            else if(!BiSaiCB.Checked)
             {
                 fileName = AppPath + "\\BiaoshiKu\\" + ItemsCB.Text + ".dat";
             }
@@ -90,12 +90,12 @@ namespace galrorio
             // last element; the drills and the export use only indexes 0 to 419.
             var strArray = fileContent.Split(new[] { '\n', '|' }, 421);
 
-            if (checkBox1.Checked)
+            if (BiSaiCB.Checked)
             {
                 BiaoShiPlayBiSai fm = new BiaoShiPlayBiSai(strArray, time);
                 fm.ShowDialog();
             }
-            else if (!checkBox1.Checked)
+            else if (!BiSaiCB.Checked)
             {
                 BiaoShiPlayFm fm = new BiaoShiPlayFm(strArray, time);
                 fm.ShowDialog();
@@ -106,13 +106,13 @@ namespace galrorio
             Close();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void PrintBT_Click(object sender, EventArgs e)
         {
-            if (checkBox1.Checked)
+            if (BiSaiCB.Checked)
             {
                 BSToExcelBiSai();
             }
-            else if (!checkBox1.Checked)
+            else if (!BiSaiCB.Checked)
             {
                 BSToExcel();
             }
@@ -420,7 +420,7 @@ namespace galrorio
         /// <summary>
         /// Changing the mode reloads the list, since the two modes read different folders.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void BiSaiCB_CheckedChanged(object sender, EventArgs e)
         {
             RefreshCB();
         }

@@ -17,7 +17,7 @@ namespace galrorio
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProjectsFm));
             this.msgLB = new System.Windows.Forms.Label();
-            this.labelX1 = new DevComponents.DotNetBar.LabelX();
+            this.TitleLB = new DevComponents.DotNetBar.LabelX();
             this.mmc1 = new ControlLib.MMC();
             this.HanziBT = new DevComponents.DotNetBar.ButtonX();
             this.BiaoshiBT = new DevComponents.DotNetBar.ButtonX();
@@ -25,8 +25,8 @@ namespace galrorio
             this.IMEsCB = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.FingerHintLB = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.BiaoshiBankLB = new System.Windows.Forms.Label();
+            this.HanziBankLB = new System.Windows.Forms.Label();
             this.HanziBT.SuspendLayout();
             this.BiaoshiBT.SuspendLayout();
             this.SuspendLayout();
@@ -41,16 +41,16 @@ namespace galrorio
             this.msgLB.TabIndex = 6;
             this.msgLB.Text = "您的考试时间剩余#1分#2秒";
             // 
-            // labelX1
+            // TitleLB
             // 
-            this.labelX1.BackColor = System.Drawing.Color.Transparent;
-            this.labelX1.BackgroundStyle.Class = "";
-            this.labelX1.ForeColor = System.Drawing.Color.White;
-            this.labelX1.Location = new System.Drawing.Point(32, 7);
-            this.labelX1.Name = "labelX1";
-            this.labelX1.Size = new System.Drawing.Size(250, 23);
-            this.labelX1.TabIndex = 23;
-            this.labelX1.Text = "台州农信达标系统";
+            this.TitleLB.BackColor = System.Drawing.Color.Transparent;
+            this.TitleLB.BackgroundStyle.Class = "";
+            this.TitleLB.ForeColor = System.Drawing.Color.White;
+            this.TitleLB.Location = new System.Drawing.Point(32, 7);
+            this.TitleLB.Name = "TitleLB";
+            this.TitleLB.Size = new System.Drawing.Size(250, 23);
+            this.TitleLB.TabIndex = 23;
+            this.TitleLB.Text = "台州农信达标系统";
             // 
             // mmc1
             // 
@@ -69,7 +69,7 @@ namespace galrorio
             this.HanziBT.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.HanziBT.BackColor = System.Drawing.Color.Transparent;
             this.HanziBT.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueOrb;
-            this.HanziBT.Controls.Add(this.label3);
+            this.HanziBT.Controls.Add(this.HanziBankLB);
             this.HanziBT.Cursor = System.Windows.Forms.Cursors.Hand;
             this.HanziBT.HoverImage = ((System.Drawing.Image)(resources.GetObject("HanziBT.HoverImage")));
             this.HanziBT.Image = ((System.Drawing.Image)(resources.GetObject("HanziBT.Image")));
@@ -85,7 +85,7 @@ namespace galrorio
             this.BiaoshiBT.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.BiaoshiBT.BackColor = System.Drawing.Color.Transparent;
             this.BiaoshiBT.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueOrb;
-            this.BiaoshiBT.Controls.Add(this.label2);
+            this.BiaoshiBT.Controls.Add(this.BiaoshiBankLB);
             this.BiaoshiBT.Cursor = System.Windows.Forms.Cursors.Hand;
             this.BiaoshiBT.HoverImage = ((System.Drawing.Image)(resources.GetObject("BiaoshiBT.HoverImage")));
             this.BiaoshiBT.Image = ((System.Drawing.Image)(resources.GetObject("BiaoshiBT.Image")));
@@ -139,27 +139,27 @@ namespace galrorio
             this.FingerHintLB.TabIndex = 34;
             this.FingerHintLB.Text = "请按指纹....";
             // 
-            // label2
+            // BiaoshiBankLB
             // 
-            this.label2.AutoSize = true;
-            this.label2.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.label2.Location = new System.Drawing.Point(20, 69);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(65, 12);
-            this.label2.TabIndex = 0;
-            this.label2.Text = "考试题库：";
-            this.label2.Visible = false;
+            this.BiaoshiBankLB.AutoSize = true;
+            this.BiaoshiBankLB.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.BiaoshiBankLB.Location = new System.Drawing.Point(20, 69);
+            this.BiaoshiBankLB.Name = "BiaoshiBankLB";
+            this.BiaoshiBankLB.Size = new System.Drawing.Size(65, 12);
+            this.BiaoshiBankLB.TabIndex = 0;
+            this.BiaoshiBankLB.Text = "考试题库：";
+            this.BiaoshiBankLB.Visible = false;
             // 
-            // label3
+            // HanziBankLB
             // 
-            this.label3.AutoSize = true;
-            this.label3.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.label3.Location = new System.Drawing.Point(9, 68);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(65, 12);
-            this.label3.TabIndex = 0;
-            this.label3.Text = "考试题库：";
-            this.label3.Visible = false;
+            this.HanziBankLB.AutoSize = true;
+            this.HanziBankLB.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.HanziBankLB.Location = new System.Drawing.Point(9, 68);
+            this.HanziBankLB.Name = "HanziBankLB";
+            this.HanziBankLB.Size = new System.Drawing.Size(65, 12);
+            this.HanziBankLB.TabIndex = 0;
+            this.HanziBankLB.Text = "考试题库：";
+            this.HanziBankLB.Visible = false;
             // 
             // ProjectsFm
             // 
@@ -174,7 +174,7 @@ namespace galrorio
             this.Controls.Add(this.ViewScoreBT);
             this.Controls.Add(this.HanziBT);
             this.Controls.Add(this.mmc1);
-            this.Controls.Add(this.labelX1);
+            this.Controls.Add(this.TitleLB);
             this.Controls.Add(this.msgLB);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "ProjectsFm";
@@ -193,7 +193,7 @@ namespace galrorio
             this.PerformLayout();
         }
 
-        private DevComponents.DotNetBar.LabelX labelX1;
+        private DevComponents.DotNetBar.LabelX TitleLB;
         private ControlLib.MMC mmc1;
         private DevComponents.DotNetBar.ButtonX HanziBT;
         private DevComponents.DotNetBar.ButtonX BiaoshiBT;
@@ -201,7 +201,7 @@ namespace galrorio
         private System.Windows.Forms.ComboBox IMEsCB;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label FingerHintLB;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label BiaoshiBankLB;
+        private System.Windows.Forms.Label HanziBankLB;
     }
 }

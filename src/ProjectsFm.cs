@@ -102,8 +102,8 @@ namespace galrorio
                 this.leftMinutes = 5;
                 this.leftSeconds = 0;
                 msgLB.Text = "当前模式是练习模式，将不计分！";
-                label2.Visible = false;
-                label3.Visible = false;
+                BiaoshiBankLB.Visible = false;
+                HanziBankLB.Visible = false;
                 return;
             }
             
@@ -111,8 +111,8 @@ namespace galrorio
             int leftSec = (int)tSpan.TotalSeconds - elapsedSec;
             leftMinutes = leftSec / 60;
             leftSeconds = leftSec % 60;
-            label2.Visible = true;
-            label3.Visible = true;
+            BiaoshiBankLB.Visible = true;
+            HanziBankLB.Visible = true;
         }
 
         // Update displayed value
@@ -151,13 +151,13 @@ namespace galrorio
                 string hanziFile = js["HanziFile"].ToString();
                 if (js["Hanzi"].ToString() == "0")
                 {
-                    label3.Text = "考试题库：达标";
+                    HanziBankLB.Text = "考试题库：达标";
                 }
                 else {
-                    label3.Text = "考试题库：比赛";
+                    HanziBankLB.Text = "考试题库：比赛";
                 }
 
-                label2.Text = "考试题库：" + js["Biaoshi"].ToString();
+                BiaoshiBankLB.Text = "考试题库：" + js["Biaoshi"].ToString();
             }
             catch (Exception err)
             {
@@ -398,12 +398,12 @@ namespace galrorio
                 this.leftMinutes = 5;
                 this.leftSeconds = 0;
                 MessageBox.Show("当前模式是练习模式，不会记录分数。如您要考试请退出重进！");
-                this.labelX1.Text = "台州农信达标系统----" + "练习模式";
+                this.TitleLB.Text = "台州农信达标系统----" + "练习模式";
                 
             }
             else
             {
-                this.labelX1.Text = "台州农信达标系统----" + "[" + Program.getInfo("EmpID") + "]-" + Program.getInfo("EmpName") ;
+                this.TitleLB.Text = "台州农信达标系统----" + "[" + Program.getInfo("EmpID") + "]-" + Program.getInfo("EmpName") ;
                 TimeSpan tSpan = Convert.ToDateTime(Program.getInfo("EndTime")) - Convert.ToDateTime(Program.getInfo("CurrentServerTime"));
                 ShowBankCfg();
                 // TotalMinutes is truncated and Seconds is the seconds component, so 28.5 minutes

@@ -59,7 +59,7 @@ namespace galrorio.Tests
                 Ui.On<BiaoshiEntryFm>(f =>
                 {
                     standard = Ui.Get<ComboBox>(f, "ItemsCB").Items.Cast<string>().ToArray();
-                    Ui.Get<CheckBox>(f, "checkBox1").Checked = true;
+                    Ui.Get<CheckBox>(f, "BiSaiCB").Checked = true;
                     contest = Ui.Get<ComboBox>(f, "ItemsCB").Items.Cast<string>().ToArray();
                     Ui.Click(f, "StartBT_Click");
                 }),
@@ -92,7 +92,7 @@ namespace galrorio.Tests
             Ui.Step[] quit = Ui.Quit(s => report = s);
             Ui.Start(Ui.On<LoginFm>(f => Ui.Click(f, "PracticeBT_Click")), Ui.Box(),
                 Ui.On<ProjectsFm>(f => Ui.Click(f, "BiaoshiBT_Click")),
-                Ui.On<BiaoshiEntryFm>(f => { Ui.Get<CheckBox>(f, "checkBox1").Checked = true; Ui.Click(f, "StartBT_Click"); }),
+                Ui.On<BiaoshiEntryFm>(f => { Ui.Get<CheckBox>(f, "BiSaiCB").Checked = true; Ui.Click(f, "StartBT_Click"); }),
                 Ui.On<BiaoShiPlayBiSai>(f => Enter(f, "x")),
                 quit[0], quit[1], quit[2],
                 Ui.Close<ProjectsFm>());
@@ -104,12 +104,12 @@ namespace galrorio.Tests
         {
             Ui.Start(Ui.On<LoginFm>(f => Ui.Click(f, "PracticeBT_Click")), Ui.Box(),
                 Ui.On<ProjectsFm>(f => Ui.Click(f, "BiaoshiBT_Click")),
-                Ui.On<BiaoshiEntryFm>(f => { Ui.Get<ComboBox>(f, "ItemsCB").Text = "10"; Ui.Click(f, "button1_Click"); }), Ui.Box(),
+                Ui.On<BiaoshiEntryFm>(f => { Ui.Get<ComboBox>(f, "ItemsCB").Text = "10"; Ui.Click(f, "PrintBT_Click"); }), Ui.Box(),
                 Ui.On<BiaoshiEntryFm>(f =>
                 {
-                    Ui.Get<CheckBox>(f, "checkBox1").Checked = true;
+                    Ui.Get<CheckBox>(f, "BiSaiCB").Checked = true;
                     Ui.Get<ComboBox>(f, "ItemsCB").Text = "10";
-                    Ui.Click(f, "button1_Click");
+                    Ui.Click(f, "PrintBT_Click");
                 }), Ui.Box(),
                 Ui.Close<BiaoshiEntryFm>(), Ui.Close<ProjectsFm>());
             // 没有桌面的表格程序时 Process.Start 失败，文件已写好

@@ -14,8 +14,8 @@ namespace galrorio.Tests
             Ui.Start(Ui.Login("100002"),
                 Ui.On<ProjectsFm>(f =>
                 {
-                    title = Ui.Get<Control>(f, "labelX1").Text;
-                    bank = Ui.Get<Label>(f, "label2").Text;
+                    title = Ui.Get<Control>(f, "TitleLB").Text;
+                    bank = Ui.Get<Label>(f, "BiaoshiBankLB").Text;
                     Ui.Click(f, "ViewScoreBT_Click");
                 }, f => Ui.Get<Label>(f, "msgLB").Text.Contains("分")),
                 Ui.Box(),
@@ -62,7 +62,7 @@ namespace galrorio.Tests
             string title = null;
             bool bankShown = true;
             Ui.Start(Ui.On<LoginFm>(f => Ui.Click(f, "PracticeBT_Click")), Ui.Box(),
-                Ui.On<ProjectsFm>(f => { title = Ui.Get<Control>(f, "labelX1").Text; bankShown = Ui.Get<Label>(f, "label2").Visible; f.Close(); },
+                Ui.On<ProjectsFm>(f => { title = Ui.Get<Control>(f, "TitleLB").Text; bankShown = Ui.Get<Label>(f, "BiaoshiBankLB").Visible; f.Close(); },
                     f => Ui.Get<Label>(f, "msgLB").Text == "当前模式是练习模式，将不计分！"));
             Assert.Equal(new[] { "当前模式是练习模式，不会记录分数。如您要考试请退出重进！" }, Ui.Messages);
             Assert.Equal("台州农信达标系统----练习模式", title);
