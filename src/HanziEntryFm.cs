@@ -97,11 +97,10 @@ namespace galrorio
             Random random = new Random();
             while (totalcount > 0)
             {
-                int sa = random.Next();
                 // Each pick removes only the picked position, so the result holds every character
                 // of the input, duplicates included, in random order. For example, "aab" yields
                 // "aab", "aba" or "baa".
-                int idx = sa % totalcount;
+                int idx = random.Next() % totalcount;
                 sb.Append(input[idx]);
                 input = input.Remove(idx, 1);
                 totalcount = input.Length;

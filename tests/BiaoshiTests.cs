@@ -68,7 +68,7 @@ namespace galrorio.Tests
                     Label[] sources = Ui.Get<Label[]>(f, "sourceLBs");
                     source0 = sources[0].Text;
                     fiveColumnsOf21 = sources[20].Left == sources[0].Left && sources[21].Top == sources[0].Top && sources[104].Left > sources[83].Left;
-                    for (int i = 0; i < 105; i++)
+                    for (int i = 0; i < BiaoShiPlayFm.BLOCK; i++)
                         Enter(f, fields[i]);
                     Enter(f, "0");
                     block = Ui.Get<Label>(f, "blockLB").Text;
