@@ -34,7 +34,7 @@ namespace galrorio
             Program.mainFm = this;
             
             refreshTimer = new System.Windows.Forms.Timer();
-            refreshTimer.Tick += new EventHandler(timeout);
+            refreshTimer.Tick += new EventHandler(refreshTimer_Tick);
             refreshTimer.Enabled = true;
             refreshTimer.Interval = 1000;
             refreshTimer.Start();
@@ -116,7 +116,7 @@ namespace galrorio
         }
 
         // Update displayed value
-        private void timeout(object sender, EventArgs e)
+        private void refreshTimer_Tick(object sender, EventArgs e)
         {
             elapsedSec++;
             updateLeftTime();
